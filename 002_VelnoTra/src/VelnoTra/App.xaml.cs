@@ -77,7 +77,7 @@ namespace VelnoTra
                 }
                 catch (Exception e)
                 {
-                    EvletroLogger.e("Failed to open uri in OnAppLinkRequestReceived: " + uri.ToString() + " " + e);
+                    MentzLogger.e("Failed to open uri in OnAppLinkRequestReceived: " + uri.ToString() + " " + e);
                 }
             }
             base.OnAppLinkRequestReceived(uri);

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 
-using Mentz.Companion.ViewModels.Disruption;
-using Mentz.Companion.Efa.Views.Disruption;
+using Com.Evletro.Companion.ViewModels.Disruption;
+using Com.Evletro.Companion.Efa.Views.Disruption;
 using Com.Evletro.Common.Page;
 using Com.Evletro.Common.Views;
 using Com.Evletro.Common.Extensions;
@@ -9,8 +9,8 @@ using Com.Evletro.Common.Util;
 using Com.Evletro.Common.I18n;
 using Com.Evletro.Common.Efa.Views;
 using Com.Evletro.Companion.Template.Page;
-using Mentz.Companion;
-using Mentz.Companion.Views;
+using Com.Evletro.Companion;
+using Com.Evletro.Companion.Views;
 
 namespace VelnoTra.Views {
     class MELDAVELDisruptionPageHeaderView : DisruptionPageHeaderView {
@@ -73,7 +73,7 @@ namespace VelnoTra.Views {
 
             if (AppConfig.Instance.Disruptions_Fragment_ShowProviderChoice)
             {
-                _disruptionProviderFilterViewModel = new Mentz.Companion.ViewModels.Disruption.DisruptionProviderFilterViewModel();
+                _disruptionProviderFilterViewModel = new Com.Evletro.Companion.ViewModels.Disruption.DisruptionProviderFilterViewModel();
                 _disruptionProviderFilterViewModel.SelectedElementChanged += OnDisruptionFilterSelectedElementChanged;
                 _disruptionProviderFilterView = new DisruptionProviderFilterView();
                 _disruptionProviderFilterView.BindingContext = _disruptionProviderFilterViewModel;

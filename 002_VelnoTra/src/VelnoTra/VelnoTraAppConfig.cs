@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Com.Evletro.Companion.Controller.Page;
+using Com.Evletro.Companion.Efa.Views.Disruption;
+using Com.Evletro.Companion.Template;
+using HandyTicketDE;
+using VelnoTra.Controller;
+using VelnoTra.Util;
+using VelnoTra.Views;
+
+namespace VelnoTra
+{
+    public class VelnoTraAppConfig : CompanionAppConfig
+    {
+        public VelnoTraAppConfig()
+        {
+            TicketingCustomizer = new MELDAVELTicketingCustomizer();
+            RequestCustomizer = new MELDAVELRequestCustomizer();
+            OdvNamingCustomizer = new MELDAVELOdvNamingCustomizer();
+            MapIconHelper = new MELDAVELMentzMapIconHelper();
+            DisruptionLineComparer = new MELDAVELDisruptionLineComparer();
+            DepartureResultPageFooter = new MELDAVELDepartureResultPageFooter();
+            TicketingManager = new DSWHTDTicketingManager(new List<HTDConfiguration> { HandyTicketConfiguration() });
+
+            DefaultSettings[MELDAVELKeys.EfaSettingsKeys.UseBikeSharing] = "false";
+        }
+
+        public override TripPageController CreateTripPageController() => new MELDAVELTripPageController();
+
+        public override DisruptionPageHeaderView CreateDisruptionPageHeaderView() => new MELDAVELDisruptionPageHeaderView();
+
+        static HTDConfiguration HandyTicketConfiguration()
+        {
+            return new HTDConfiguration
+            {
+                Net = "vrr",
+                KVP = 21,
+                PV = 1,
+                AppID = "de.velnotra",
+                SystemName = "VelnoTra",
+                // VRR price levels as HandyTicket areas
+                RegionConversionDict = new Dictionary<string, string> { { "A", "PSA" }, { "B", "PSB" }, { "C", "PSC" }, { "D", "PSD" } },
+                // regional trains are sold by the rail operator
+                KVPForMotDict = new Dictionary<int, int> { { 0, 80 }, { 1, 80 } },
+                StopIDToKVPEntries = new List<HTDConfiguration.StopID2KVPEntry>
+                {
+                    new HTDConfiguration.StopID2KVPEntry { Net = "vrr", KVP = 21, PV = 1, FromStopID = 20050000, ToStopID = 20059999 },
+                    new HTDConfiguration.StopID2KVPEntry { Net = "vrr", KVP = 14, PV = 2, FromStopID = 20018000, ToStopID = 20018999 },
+                },
+            };
+        }
+    }
+}
