@@ -23,12 +23,12 @@ namespace Com.Evletro.Common.Efa.Basic
 
     public class Line
     {
+        // the EFA's means of transport; 99 and above: walking, cycling, driving
         public int MotTypeOrCode { get; set; }
     }
 
     public class PartialTrip
     {
-        // null for a walk or ride of one's own
         public Line Line { get; set; }
     }
 
@@ -41,7 +41,7 @@ namespace Com.Evletro.Common.Efa.Basic
         public Odv LastDestinationStop { get; set; }
         public DateTime Departure { get; set; }
 
-        public bool IsIndividualTransportTrip() => PartialTrips.TrueForAll(p => p.Line == null);
+        public bool IsIndividualTransportTrip() => PartialTrips.TrueForAll(p => p.Line.MotTypeOrCode >= 99);
     }
 
     public class Vehicle

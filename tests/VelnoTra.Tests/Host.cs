@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
+using Com.Evletro.Common.Http;
 using Com.Evletro.Common.Profile.File;
+using HandyTicket;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,9 +22,45 @@ namespace VelnoTra.Tests
             Device.RuntimePlatform = Device.Android;
             FileProfileManager.Folder = Path.Combine(Path.GetTempPath(), "velnotra-tests-" + Guid.NewGuid().ToString("N"));
             Forms.Init(typeof(VelnoTra.Droid.Resource).Assembly);
+            HttpRequest.Handler = HandyTicketServer.Instance;
             var app = new App();
             app.SendStart();
             return app;
         }
+    
+        public static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
+                Thread.Sleep(10);
+            }
+        }
+    }
+
+    // the device's dialogs: records each alert and, if Answer is set, answers it
+    sealed class Alerts : IDisposable
+    {
+        readonly List<AlertArguments> _shown = new List<AlertArguments>();
+
+        public Alerts(bool? answer = null)
+        {
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
+            {
+                lock (_shown) _shown.Add(alert);
+                if (answer != null) alert.SetResult(answer.Value);
+            });
+        }
+
+        public List<AlertArguments> Shown { get { lock (_shown) return new List<AlertArguments>(_shown); } }
+
+        public AlertArguments WaitForAlert(int count = 1)
+        {
+            Host.WaitFor(() => Shown.Count >= count);
+            return Shown[count - 1];
+        }
+
+        public void Dispose() => MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
     }
 }
