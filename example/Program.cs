@@ -3,7 +3,7 @@ using System;
 using Xamarin.Forms;
 
 Forms.Init(typeof(VelnoTra.Droid.Resource).Assembly);
-Com.Evletro.Common.Http.HttpRequest.Handler = HandyTicket.HandyTicketServer.Instance;
+Com.Evletro.Common.Http.HttpRequest.Handler = new EfaServer.EfaTripServer("efa.vrr.de", HandyTicket.HandyTicketServer.Instance);
 var app = new VelnoTra.App();
 app.SendStart();
 

@@ -93,9 +93,96 @@ namespace Com.Evletro.Common.Efa.Basic
 
 namespace Com.Evletro.Common.Efa.Http.Trip
 {
+    using Com.Evletro.Common.Efa.Basic;
+    using Com.Evletro.Common.Efa.Content;
+    using Com.Evletro.Common.Util;
+    using System.Xml.Linq;
+    using BasicTrip = Com.Evletro.Common.Efa.Basic.Trip;
+
+    // an EFA server the app asks for trips
     public class EfaConfig
     {
+        public string Url { get; set; }
         public bool IsMultimodal { get; set; }
+    }
+
+    public class TripRequestOptions
+    {
+        public List<int> ExcludedMOTs { get; } = new List<int>();
+        public List<string> MobilityRestrictions { get; } = new List<string>();
+        public int? MaxWalkMinutes { get; set; }
+    }
+
+    // XML_TRIP_REQUEST2: trips from origin to destination at a time (ms since 0001-01-01, -1 for now)
+    public class TripRequest : HttpRequest
+    {
+        readonly Odv _origin;
+        readonly Odv _destination;
+        readonly List<Via> _vias;
+        readonly long _time;
+        readonly bool _isArrivalTime;
+        readonly string _excludedLine;
+        readonly TripRequestOptions _options;
+
+        public TripRequest(Odv origin, Odv destination, List<Via> vias, long time, bool isArrivalTime, string excludedLine, TripRequestOptions options)
+        {
+            _origin = origin;
+            _destination = destination;
+            _vias = vias ?? new List<Via>();
+            _time = time;
+            _isArrivalTime = isArrivalTime;
+            _excludedLine = excludedLine;
+            _options = options;
+        }
+
+        public List<BasicTrip> Trips { get; } = new List<BasicTrip>();
+
+        // what the server's message means, null when it found trips or none
+        public TripHelper.TripError Error { get; private set; }
+
+        protected override string GenerateUrl()
+        {
+            var query = new List<string>
+            {
+                "origin=" + Uri.EscapeDataString(_origin.Id ?? ""), "originX=" + _origin.CoordX.ToString(CultureInfo.InvariantCulture), "originY=" + _origin.CoordY.ToString(CultureInfo.InvariantCulture),
+                "destination=" + Uri.EscapeDataString(_destination.Id ?? ""), "destinationX=" + _destination.CoordX.ToString(CultureInfo.InvariantCulture), "destinationY=" + _destination.CoordY.ToString(CultureInfo.InvariantCulture),
+                "time=" + _time, "arrival=" + (_isArrivalTime ? "1" : "0"),
+            };
+            query.AddRange(_vias.Select(v => "via=" + Uri.EscapeDataString(v.Point.Id ?? "")));
+            query.AddRange(_options.ExcludedMOTs.Select(m => "excludedMeans=" + m));
+            query.AddRange(_options.MobilityRestrictions.Select(r => "mobility=" + Uri.EscapeDataString(r)));
+            if (_options.MaxWalkMinutes != null) query.Add("maxWalkMinutes=" + _options.MaxWalkMinutes);
+            if (_excludedLine != null) query.Add("excludedLine=" + Uri.EscapeDataString(_excludedLine));
+            return EfaConfig.Url + "XML_TRIP_REQUEST2?" + string.Join("&", query) + "&" + AppConfig.Instance?.RequestCustomizer?.HandleCustomTripParameters(this);
+        }
+
+        protected override void HandleResponse()
+        {
+            try
+            {
+                var root = XDocument.Parse(GetResponseAsString()).Root;
+                Trips.AddRange(root.Elements("trip").Select(t => new BasicTrip
+                {
+                    FirstPublicTransportStop = _origin,
+                    LastDestinationStop = _destination,
+                    Departure = DateTime.Parse((string)t.Attribute("departure"), CultureInfo.InvariantCulture),
+                }));
+                var message = root.Element("message");
+                int code = message == null ? 0 : (int)message.Attribute("code");
+                Error = code == 0 || code == -4000 ? null : new TripHelper.TripError
+                {
+                    MentzHttpStatusCode = code == -4001 ? MentzCode.INVALID_DATE : code == -8011 ? MentzCode.INVALID_PARAMETERS : MentzCode.SERVER_RESPONSE_WITH_ERROR_MESSAGE,
+                    ErrorAssistantParameters = new ErrorAssistantParameters { Header = message.Value, Description = "", Actions = new List<Action>(), ActionLabels = new List<string>() },
+                };
+            }
+            catch (Exception)
+            {
+                MentzHttpStatusCode = MentzHttpStatus.PARSE_EXCEPTION;
+                HandleError();
+                return;
+            }
+            HttpListener?.OnResponseReceived(this);
+        }
     }
 
     public class RequestCustomizer

@@ -14,7 +14,7 @@ namespace Com.Evletro.Common.Http
 {
     public enum MentzHttpStatus { OK, NO_CONNECTION, HTTP_4xx, HTTP_5xx, PARSE_EXCEPTION }
 
-    public enum MentzCode { NO_CONNECTION, HTTP_4xx, INVALID_PARAMETERS, HTTP_5xx, SERVER_RESPONSE_WITH_ERROR_MESSAGE, INVALID_DATE, NO_TRIPS_FOUND }
+    public enum MentzCode { NO_CONNECTION, HTTP_4xx, INVALID_PARAMETERS, HTTP_5xx, SERVER_RESPONSE_WITH_ERROR_MESSAGE, INVALID_DATE, PARSE_EXCEPTION }
 
     public interface IHttpListener
     {

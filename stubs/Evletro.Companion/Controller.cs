@@ -1,5 +1,5 @@
 // Stand-in for the maker's framework Evletro.Companion (Com.Evletro.Companion.Controller.Page): the trip
-// page's controller and its trip categories, asking a plain trip server.
+// page's controller and its trip categories, each asking its EFA server for trips.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,26 +8,67 @@ using Com.Evletro.Common.Controller;
 using Com.Evletro.Common.Efa.Basic;
 using Com.Evletro.Common.Efa.Content;
 using Com.Evletro.Common.Efa.Http.Trip;
+using Com.Evletro.Common.Http;
 using Com.Evletro.Common.Page;
+using Com.Evletro.Companion.Template;
 
 namespace Com.Evletro.Companion.Controller.Page
 {
-    public class TripPageController : DefaultPageController
+    // a tab of the trip page: its own EFA, calculated with every search or only on demand
+    public class TripCategory
     {
-        protected List<TripCategoryController> _tripCategoryControllerList = new List<TripCategoryController>();
+        public EfaConfig Efa { get; set; }
+        public bool ShouldCalculateAutomatically { get; set; }
+    }
+
+    public abstract class TripPageController : DefaultPageController
+    {
+        protected List<TripCategoryController> _tripCategoryControllerList;
         protected Dictionary<TripCategoryController, TripHelper.TripError> _tripCategoryRequestStates = new Dictionary<TripCategoryController, TripHelper.TripError>();
         protected bool _areAlternativesAutomaticallyCalculated;
         protected Odv _currentOrigin;
         protected Odv _currentDestination;
         protected List<Via> _currentVias;
 
+        public TripPageController()
+        {
+            _tripCategoryControllerList = CompanionAppConfig.Instance.TripCategories.Select(c => new TripCategoryController(this, c)).ToList();
+            _areAlternativesAutomaticallyCalculated = _tripCategoryControllerList.Any(c => c.Efa.IsMultimodal);
+        }
+
+        public IReadOnlyList<TripCategoryController> TripCategoryControllers => _tripCategoryControllerList;
         public DateTimeSetting CurrentDateTimeSetting { get; set; }
         public ICommandListener ControllerListener { get; set; }
         public string ExcludedLine { get; set; }
 
-        public virtual void RequestTrips() { }
+        // what the user chose on the trip page
+        public void SetOdvSelection(Odv origin, Odv destination, List<Via> vias)
+        {
+            _currentOrigin = origin;
+            _currentDestination = destination;
+            _currentVias = vias;
+        }
 
-        protected virtual void TryToHandleTripError() { }
+        public abstract void RequestTrips();
+
+        protected abstract void TryToHandleTripError();
+
+        // a category's request came back
+        internal void OnTripRequestFinished(TripCategoryController controller, TripHelper.TripError error)
+        {
+            lock (_tripCategoryRequestStates)
+            {
+                _tripCategoryRequestStates[controller] = error;
+                if (error != null || controller.Trips.Count == 0)
+                {
+                    TryToHandleTripError();
+                }
+                else
+                {
+                    HidePleaseWait();
+                }
+            }
+        }
 
         protected bool AreTripResultsAvailable() => _tripCategoryControllerList.Any(c => c.Trips.Count > 0);
 
@@ -39,13 +80,13 @@ namespace Com.Evletro.Companion.Controller.Page
 
         protected Action ReRequestTrip() => RequestTrips;
 
-        protected Action ReRequestTripWithAllMOTs() => () => { _tripCategoryControllerList.ForEach(c => c.ExcludedMOTs.Clear()); RequestTrips(); };
+        protected Action ReRequestTripWithAllMOTs() => () => { _tripCategoryControllerList.ForEach(c => c.Options.ExcludedMOTs.Clear()); RequestTrips(); };
 
-        protected Action ReRequestTripWithoutMobilityRestrictions() => () => { _tripCategoryControllerList.ForEach(c => c.MobilityRestrictions.Clear()); RequestTrips(); };
+        protected Action ReRequestTripWithoutMobilityRestrictions() => () => { _tripCategoryControllerList.ForEach(c => c.Options.MobilityRestrictions.Clear()); RequestTrips(); };
 
-        protected Action ReRequestTripWithLongerWalks() => () => { _tripCategoryControllerList.ForEach(c => c.MaxWalkMinutes = null); RequestTrips(); };
+        protected Action ReRequestTripWithLongerWalks() => () => { _tripCategoryControllerList.ForEach(c => c.Options.MaxWalkMinutes = null); RequestTrips(); };
 
-        protected Action ShowLastCalculatedTrip() => () => _tripCategoryControllerList.ForEach(c => c.Trips.AddRange(c.LastResult ?? new List<Trip>()));
+        protected Action ShowLastCalculatedTrip() => () => _tripCategoryControllerList.Where(IsLastResultStored).ToList().ForEach(c => c.Trips.AddRange(c.LastResult));
 
         protected bool IsLastResultStored(List<TripCategoryController> controllers) => controllers.Any(IsLastResultStored);
 
@@ -54,22 +95,52 @@ namespace Com.Evletro.Companion.Controller.Page
         protected string GetLastResultText() => Com.Evletro.Common.I18n.I18n.Get("ShowLastResult");
     }
 
-    public class TripCategoryController
+    public class TripCategoryController : IHttpListener
     {
-        public bool ShouldCalculateAutomatically { get; set; }
-        public EfaConfig Efa { get; set; } = new EfaConfig();
+        readonly TripPageController _page;
+        TripRequest _request;
+
+        public TripCategoryController(TripPageController page, TripCategory category)
+        {
+            _page = page;
+            Efa = category.Efa;
+            ShouldCalculateAutomatically = category.ShouldCalculateAutomatically;
+        }
+
+        public bool ShouldCalculateAutomatically { get; }
+        public EfaConfig Efa { get; }
+        public TripRequestOptions Options { get; } = new TripRequestOptions();
         public List<Trip> Trips { get; } = new List<Trip>();
-        public List<Trip> LastResult { get; set; }
-        public List<int> ExcludedMOTs { get; } = new List<int>();
-        public List<string> MobilityRestrictions { get; } = new List<string>();
-        public int? MaxWalkMinutes { get; set; }
 
-        public bool AreMOTsExcluded() => ExcludedMOTs.Count > 0;
-        public bool AreMobilityOptionsEnabled() => MobilityRestrictions.Count > 0;
-        public bool IsShortWalkDurationSet() => MaxWalkMinutes != null;
+        // the trips of the last search that found any
+        public List<Trip> LastResult { get; private set; }
 
-        public void Abort() { }
+        public bool AreMOTsExcluded() => Options.ExcludedMOTs.Count > 0;
+        public bool AreMobilityOptionsEnabled() => Options.MobilityRestrictions.Count > 0;
+        public bool IsShortWalkDurationSet() => Options.MaxWalkMinutes != null;
 
-        public void RequestTrips(Odv origin, Odv destination, List<Via> vias, long time, bool isArrivalTime, string excludedLine) { }
+        public void Abort() => _request?.Abort();
+
+        public void RequestTrips(Odv origin, Odv destination, List<Via> vias, long time, bool isArrivalTime, string excludedLine)
+        {
+            _request = new TripRequest(origin, destination, vias, time, isArrivalTime, excludedLine, Options) { EfaConfig = Efa, HttpListener = this };
+            _request.Request();
+        }
+
+        public void OnResponseReceived(HttpRequest request)
+        {
+            var tripRequest = (TripRequest)request;
+            Trips.AddRange(tripRequest.Trips);
+            if (tripRequest.Trips.Count > 0)
+            {
+                LastResult = new List<Trip>(tripRequest.Trips);
+            }
+            _page.OnTripRequestFinished(this, tripRequest.Error);
+        }
+
+        public void OnAborted(HttpRequest request)
+        {
+            _page.OnTripRequestFinished(this, new TripHelper.TripError { MentzHttpStatusCode = Enum.Parse<MentzCode>(request.MentzHttpStatusCode.ToString()) });
+        }
     }
 }

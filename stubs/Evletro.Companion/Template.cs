@@ -12,13 +12,16 @@ using Xamarin.Forms;
 namespace Com.Evletro.Companion.Template
 {
     // the configuration of an app built on the companion template; the app's subclass registers its parts
-    public class CompanionAppConfig : AppConfig
+    public abstract class CompanionAppConfig : AppConfig
     {
         public static new CompanionAppConfig Instance => AppConfig.Instance as CompanionAppConfig;
 
         public IComparer<DisruptionLineViewModel> DisruptionLineComparer { get; protected set; }
 
-        public virtual TripPageController CreateTripPageController() => new TripPageController();
+        // the trip page's tabs
+        public List<TripCategory> TripCategories { get; } = new List<TripCategory>();
+
+        public abstract TripPageController CreateTripPageController();
 
         public virtual DisruptionPageHeaderView CreateDisruptionPageHeaderView() => new DisruptionPageHeaderView();
     }

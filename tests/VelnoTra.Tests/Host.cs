@@ -17,12 +17,14 @@ namespace VelnoTra.Tests
     // starts the app as example/ (and the Android head) does, with a fresh profile folder
     static class Host
     {
+        public static EfaServer.EfaTripServer TripServer { get; private set; }
+
         public static App Start()
         {
             Device.RuntimePlatform = Device.Android;
             FileProfileManager.Folder = Path.Combine(Path.GetTempPath(), "velnotra-tests-" + Guid.NewGuid().ToString("N"));
             Forms.Init(typeof(VelnoTra.Droid.Resource).Assembly);
-            HttpRequest.Handler = HandyTicketServer.Instance;
+            HttpRequest.Handler = TripServer = new EfaServer.EfaTripServer("efa.vrr.de", HandyTicketServer.Instance);
             var app = new App();
             app.SendStart();
             return app;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Evletro.Common.Efa.Http.Trip;
 using Com.Evletro.Companion.Controller.Page;
 using Com.Evletro.Companion.Efa.Views.Disruption;
 using Com.Evletro.Companion.Template;
@@ -22,6 +23,10 @@ namespace VelnoTra
             TicketingManager = new DSWHTDTicketingManager(new List<HTDConfiguration> { HandyTicketConfiguration() });
 
             DefaultSettings[MELDAVELKeys.EfaSettingsKeys.UseBikeSharing] = "false";
+
+            // public transport with every search; bike sharing as the multimodal alternative
+            TripCategories.Add(new TripCategory { Efa = new EfaConfig { Url = "https://efa.vrr.de/standard/" }, ShouldCalculateAutomatically = true });
+            TripCategories.Add(new TripCategory { Efa = new EfaConfig { Url = "https://efa.vrr.de/multimodal/", IsMultimodal = true } });
         }
 
         public override TripPageController CreateTripPageController() => new MELDAVELTripPageController();
