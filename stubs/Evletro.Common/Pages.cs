@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Com.Evletro.Common.Commands;
 using Com.Evletro.Common.Config;
 using Com.Evletro.Common.Efa.Basic;
 using Xamarin.Forms;

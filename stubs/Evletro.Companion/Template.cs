@@ -23,7 +23,7 @@ namespace Com.Evletro.Companion.Template
 
         public abstract TripPageController CreateTripPageController();
 
-        public virtual DisruptionPageHeaderView CreateDisruptionPageHeaderView() => new DisruptionPageHeaderView();
+        public abstract DisruptionPageHeaderView CreateDisruptionPageHeaderView();
     }
 }
 
@@ -142,7 +142,7 @@ namespace Com.Evletro.Companion.Efa.Views.Disruption
     }
 
     // the header of the disruption page: notification link, filters, date filter
-    public class DisruptionPageHeaderView : Grid
+    public abstract class DisruptionPageHeaderView : Grid
     {
         protected View _additionalDisruptionFilterView;
         protected DisruptionProviderFilterViewModel _disruptionProviderFilterViewModel;
@@ -157,10 +157,7 @@ namespace Com.Evletro.Companion.Efa.Views.Disruption
 
         protected View MotFilterGrid { get; set; }
 
-        protected virtual void Init()
-        {
-            Children.Add(CreateDateFilterMenu());
-        }
+        protected abstract void Init();
 
         protected View CreateMOTFilterMenu() => new Grid();
 

@@ -217,11 +217,6 @@ namespace Xamarin.Forms
         static readonly List<Type> _implementors = new List<Type>();
         static readonly Dictionary<Type, object> _globalInstances = new Dictionary<Type, object>();
 
-        public static void Register<T>() where T : class
-        {
-            Register(typeof(T));
-        }
-
         internal static void Register(Type implementor)
         {
             lock (_implementors)

@@ -22,7 +22,11 @@ namespace VelnoTra.Tests
         public static App Start()
         {
             Device.RuntimePlatform = Device.Android;
-            FileProfileManager.Folder = Path.Combine(Path.GetTempPath(), "velnotra-tests-" + Guid.NewGuid().ToString("N"));
+            FileProfileManager.Folder = Path.Combine(Path.GetTempPath(), "velnotra-tests-" + Environment.ProcessId);
+            if (Directory.Exists(FileProfileManager.Folder))
+            {
+                Directory.Delete(FileProfileManager.Folder, true);
+            }
             Forms.Init(typeof(VelnoTra.Droid.Resource).Assembly);
             HttpRequest.Handler = TripServer = new EfaServer.EfaTripServer("efa.vrr.de", HandyTicketServer.Instance);
             var app = new App();

@@ -54,7 +54,7 @@ namespace VelnoTra.Tests
 
             Assert.False(purchase.IsPaid);
             Assert.Equal(21, purchase.Kvp);
-            var asked = HandyTicketServer.Instance.Requests[purchase.RequestId];
+            var asked = purchase.Request;
             Assert.Equal(new Uri("https://handyticket.de/axis/services/HTD_VBAuskunftIDServer_01"), asked.Url);
             Assert.Equal(("VelnoTra", "vrr", "de.velnotra", 21, 1, "PSA"), (asked.SystemName, asked.Net, asked.AppId, asked.Kvp, asked.Pv, asked.Gebiet));
             Assert.Equal(("Dortmund", "Hbf", "20050123", "350"), (asked.Start.OrtText, asked.Start.PointText, asked.Start.PointId, asked.Start.NrUniversalType));

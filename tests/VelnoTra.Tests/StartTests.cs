@@ -81,6 +81,10 @@ namespace VelnoTra.Tests
             app.SendStart();
             app.SendSleep();
             app.SendResume();
+            foreach (var message in new[] { "OnAppStart", "OnAppSleep", "OnAppResume" })
+            {
+                MessagingCenter.Unsubscribe<Application>(subscriber, message);
+            }
             Assert.Equal(new[] { "OnAppStart", "OnAppSleep", "OnAppResume" }, received);
 
             var opener = new LinkOpener();
