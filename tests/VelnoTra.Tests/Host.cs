@@ -17,16 +17,23 @@ namespace VelnoTra.Tests
     // starts the app as example/ (and the Android head) does, with a fresh profile folder
     static class Host
     {
+        static readonly string Profiles = Path.Combine(Path.GetTempPath(), "velnotra-tests");
+
+        static Host()
+        {
+            if (Directory.Exists(Profiles))
+            {
+                Directory.Delete(Profiles, true);
+            }
+        }
+
         public static EfaServer.EfaTripServer TripServer { get; private set; }
 
         public static App Start()
         {
             Device.RuntimePlatform = Device.Android;
-            FileProfileManager.Folder = Path.Combine(Path.GetTempPath(), "velnotra-tests-" + Environment.ProcessId);
-            if (Directory.Exists(FileProfileManager.Folder))
-            {
-                Directory.Delete(FileProfileManager.Folder, true);
-            }
+            // a profile of its own: searches of earlier tests may still save to theirs
+            FileProfileManager.Folder = Path.Combine(Profiles, Guid.NewGuid().ToString("N"));
             Forms.Init(typeof(VelnoTra.Droid.Resource).Assembly);
             HttpRequest.Handler = TripServer = new EfaServer.EfaTripServer("efa.vrr.de", HandyTicketServer.Instance);
             var app = new App();

@@ -146,6 +146,36 @@ namespace VelnoTra.Tests
             }
         }
 
+        // holds the purchase-ID request until released
+        class HeldServer : DelegatingHandler
+        {
+            public readonly TaskCompletionSource Release = new TaskCompletionSource();
+            public HeldServer() : base(HandyTicketServer.Instance) { }
+            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                await Release.Task;
+                return await base.SendAsync(request, cancellationToken);
+            }
+        }
+
+        [Fact]
+        public void SecondPurchaseIsRefusedWhileTheFirstRequestIsInFlight()
+        {
+            var manager = StartedManager();
+            var held = new HeldServer();
+            HttpRequest.Handler = held;
+            int started = Sdk.Purchases.Count;
+            var trip = VrrTrip();
+
+            Assert.True(manager.ShowProduct(trip.Tickets[0], trip));
+            Assert.False(manager.ShowProduct(trip.Tickets[0], trip));
+            held.Release.SetResult();
+
+            Host.WaitFor(() => Sdk.Purchases.Count == started + 1);
+            Host.WaitFor(() => manager.ShowProduct(trip.Tickets[0], trip));
+            Host.WaitFor(() => Sdk.Purchases.Count == started + 2);
+        }
+
         class PreBuyAlert : IHTDPreTicketBuyAlert
         {
             public bool Show;

@@ -36,6 +36,10 @@ namespace VelnoTra.Tests
             Assert.Equal("false", Com.Evletro.Common.Profile.ProfileManager.Instance.GetSetting("useBikeSharing", null));
             Assert.IsType<Com.Evletro.Companion.Template.Page.MainPage>(app.MainPage);
             Assert.Equal("Keine Verbindungen gefunden", Com.Evletro.Common.I18n.I18n.Get("Error_NoTrips_Header"));
+
+            // a start for a background job: essentials only, no main page
+            Assert.Null(new App(true).MainPage);
+            Assert.IsType<VelnoTraAppConfig>(CompanionAppConfig.Instance);
         }
 
         [Fact]

@@ -102,6 +102,8 @@ namespace VelnoTra.Tests
             var (controller, _) = Started(position, Bochum);
             controller.RequestTrips();
             Host.WaitFor(() => ProfileManager.Instance.LastTrip != null);
+            Host.WaitFor(() => Asked == 1);
+            Assert.Equal("-1", Host.TripServer.Requests.Single().Query["time"].Single());
             Assert.Equal((-1.0, -1.0, 391000.0), (ProfileManager.Instance.LastTrip.Origin.CoordX, ProfileManager.Instance.LastTrip.Origin.CoordY, position.CoordX));
 
             var tagged = Stop("20050001", "Dortmund, Stadtgarten", 391500);
