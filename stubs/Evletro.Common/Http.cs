@@ -68,7 +68,10 @@ namespace Com.Evletro.Common.Http
             {
                 message.Headers.TryAddWithoutValidation(field.Key, field.Value);
             }
-            message.Headers.CacheControl = new CacheControlHeaderValue { NoCache = IsNoCache };
+            if (IsNoCache)
+            {
+                message.Headers.CacheControl = new CacheControlHeaderValue { NoCache = true };
+            }
             var cancellation = _cancellation = new CancellationTokenSource();
             _response = null;
             IsActive = true;

@@ -53,7 +53,7 @@ namespace HandyTicket
             }
             if (!request.Headers.TryGetValues("SoapAction", out var actions) || actions.FirstOrDefault() != "getVBAuskunftIDRequest")
             {
-                return Answer(HttpStatusCode.InternalServerError, new XElement("faultstring", "unknown SoapAction"));
+                return Answer(HttpStatusCode.InternalServerError, new XElement(XName.Get("Fault", Soap), new XElement("faultstring", "unknown SoapAction")));
             }
             var body = XDocument.Parse(await request.Content.ReadAsStringAsync(cancellationToken))
                 .Descendants().First(e => e.Name.LocalName == "getVBAuskunftIDRequest");
@@ -62,7 +62,7 @@ namespace HandyTicket
             var missing = Array.FindIndex(RequiredFields, name => string.IsNullOrEmpty(Field(body, name)));
             if (missing >= 0)
             {
-                return Answer(HttpStatusCode.OK, new XElement("errorID", missing + 1), new XElement("errorText", RequiredFields[missing] + " missing"));
+                return Answer(HttpStatusCode.OK, Response(new XElement("errorID", missing + 1), new XElement("errorText", RequiredFields[missing] + " missing")));
             }
             TripPoint Point(string name)
             {
@@ -83,13 +83,14 @@ namespace HandyTicket
                 Gebiet = Field(body, "gebiet"),
             };
             Requests[asked.RequestId] = asked;
-            return Answer(HttpStatusCode.OK, new XElement("requestID", asked.RequestId), new XElement("errorID", 0));
+            return Answer(HttpStatusCode.OK, Response(new XElement("requestID", asked.RequestId), new XElement("errorID", 0)));
         }
 
-        static HttpResponseMessage Answer(HttpStatusCode status, params XElement[] content)
+        static XElement Response(params XElement[] content) => new XElement("getVBAuskunftIDResponse", content);
+
+        static HttpResponseMessage Answer(HttpStatusCode status, XElement body)
         {
-            var envelope = new XElement(XName.Get("Envelope", Soap), new XAttribute(XNamespace.Xmlns + "soapenv", Soap),
-                new XElement(XName.Get("Body", Soap), new XElement("getVBAuskunftIDResponse", content)));
+            var envelope = new XElement(XName.Get("Envelope", Soap), new XAttribute(XNamespace.Xmlns + "soapenv", Soap), new XElement(XName.Get("Body", Soap), body));
             return new HttpResponseMessage(status) { Content = new StringContent(envelope.ToString()) };
         }
     }
