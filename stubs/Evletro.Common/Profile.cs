@@ -67,6 +67,17 @@ namespace Com.Evletro.Common.Profile
             return defaults != null && defaults.TryGetValue(key, out value) ? value : defaultValue;
         }
 
+        // every setting: the app's defaults, overridden by the user's
+        public Dictionary<string, string> GetSettings()
+        {
+            var settings = new Dictionary<string, string>(AppConfig.Instance?.DefaultSettings ?? new Dictionary<string, string>());
+            foreach (var setting in Data.Settings)
+            {
+                settings[setting.Key] = setting.Value;
+            }
+            return settings;
+        }
+
         public void SetSetting(string key, string value)
         {
             Data.Settings[key] = value;

@@ -39,6 +39,9 @@ namespace Com.Evletro.Common.Util
         // settings a new profile starts with
         public Dictionary<string, string> DefaultSettings { get; } = new Dictionary<string, string>();
 
+        // the mode-sharing providers of the app's region
+        public List<ModeSharingProvider> ModeSharingProviders { get; } = new List<ModeSharingProvider>();
+
         public TicketingCustomizer TicketingCustomizer { get; protected set; }
         public RequestCustomizer RequestCustomizer { get; protected set; }
         public OdvNamingCustomizer OdvNamingCustomizer { get; protected set; }
@@ -65,27 +68,31 @@ namespace Com.Evletro.Common.Util
     {
     }
 
+    // a company that lends vehicles, as the EFA knows it
     public class ModeSharingProvider
     {
+        public string Id { get; set; }
         public string Name { get; set; }
+        // what it lends: "bike", "car", "scooter" or "moped"
+        public string Kind { get; set; }
+        // the EFA's trip macro that adds its vehicles to a search
+        public string Macro { get; set; }
     }
 
+    // the region's mode-sharing providers, as the app's configuration lists them
     public class ModeSharingManager
     {
         public static ModeSharingManager Instance { get; } = new ModeSharingManager();
 
-        public Dictionary<string, ModeSharingProvider> Providers { get; } = new Dictionary<string, ModeSharingProvider>();
+        static List<ModeSharingProvider> Providers => AppConfig.Instance?.ModeSharingProviders ?? new List<ModeSharingProvider>();
 
-        public ModeSharingProvider GetProvider(string providerId)
-        {
-            return providerId != null && Providers.TryGetValue(providerId, out var provider) ? provider : null;
-        }
+        public ModeSharingProvider GetProvider(string providerId) => Providers.Find(p => p.Id == providerId);
 
-        // the EFA's mode-sharing macros for the kinds of vehicle asked for
-        public IEnumerable<string> GetEfaTripAdditionalParameters(bool bike, bool car, bool scooter, bool station)
+        // the macros of the providers that lend the kinds of vehicle asked for
+        public IEnumerable<string> GetEfaTripAdditionalParameters(bool bikes, bool cars, bool scooters, bool mopeds)
         {
-            var kinds = new[] { (bike, "bike"), (car, "car"), (scooter, "scooter"), (station, "station") };
-            return kinds.Where(k => k.Item1).Select(k => k.Item2);
+            var kinds = new[] { (bikes, "bike"), (cars, "car"), (scooters, "scooter"), (mopeds, "moped") }.Where(k => k.Item1).Select(k => k.Item2).ToList();
+            return Providers.Where(p => kinds.Contains(p.Kind)).Select(p => p.Macro).Distinct();
         }
     }
 

@@ -10,6 +10,7 @@ using Com.Evletro.Common.Efa.Content;
 using Com.Evletro.Common.Efa.Http.Trip;
 using Com.Evletro.Common.Http;
 using Com.Evletro.Common.Page;
+using Com.Evletro.Common.Profile;
 using Com.Evletro.Companion.Template;
 
 namespace Com.Evletro.Companion.Controller.Page
@@ -124,6 +125,11 @@ namespace Com.Evletro.Companion.Controller.Page
         public void RequestTrips(Odv origin, Odv destination, List<Via> vias, long time, bool isArrivalTime, string excludedLine)
         {
             _request = new TripRequest(origin, destination, vias, time, isArrivalTime, excludedLine, Options) { EfaConfig = Efa, HttpListener = this };
+            // the user's settings go along; the app's RequestCustomizer makes its EFA parameters from them
+            foreach (var setting in ProfileManager.Instance.GetSettings())
+            {
+                _request.AdditionalParameters[setting.Key] = new List<string> { setting.Value };
+            }
             _request.Request();
         }
 

@@ -18,6 +18,9 @@ namespace Com.Evletro.Companion.Template
 
         public IComparer<DisruptionLineViewModel> DisruptionLineComparer { get; protected set; }
 
+        // an extra filter row on the disruption page, for apps that have one
+        public Func<View> AdditionalDisruptionFilter { get; protected set; }
+
         // the trip page's tabs
         public List<TripCategory> TripCategories { get; } = new List<TripCategory>();
 
@@ -130,8 +133,8 @@ namespace Com.Evletro.Companion.Efa.Views.Disruption
 
     public class AdditionalDisruptionFilterHelper
     {
-        // apps without extra filters show none
-        public View GetView() => null;
+        // the app's extra filter; apps without one show none
+        public View GetView() => Com.Evletro.Companion.Template.CompanionAppConfig.Instance.AdditionalDisruptionFilter?.Invoke();
     }
 
     public class AddInfoManager

@@ -96,6 +96,26 @@ namespace VelnoTra.Tests
         }
 
         [Fact]
+        public void BikeSettingsGoIntoThePublicTransportRequestAndBikeSharingIntoTheMultimodalOne()
+        {
+            var (controller, _) = Started(Dortmund, Bochum);
+            foreach (var (key, value) in new[] { ("calcBicycleMacro", "1"), ("std3_bikeSettings", "takealong"), ("cycleSpeed", "15"), ("maxTimeBicycle", "20"), ("useBikeSharing", "true") })
+            {
+                ProfileManager.Instance.SetSetting(key, value);
+            }
+
+            controller.RequestTrips();
+
+            Host.WaitFor(() => controller.TripCategoryControllers.All(c => c.Trips.Count == 1));
+            var query = Host.TripServer.Requests.ToDictionary(r => r.Path, r => r.Query);
+            var standard = query["/standard/XML_TRIP_REQUEST2"];
+            Assert.Equal(new[] { "on", "takealong", "true", "15", "20" }, new[] { "calcBicycleMacro", "std3_bikeSettings", "itdLPxx_bikeTakeAlongActive", "cycleSpeed", "maxTimeBicycle" }.Select(k => standard[k].Single()));
+            var multimodal = query["/multimodal/XML_TRIP_REQUEST2"];
+            Assert.Equal(new[] { "msMacro_nextbike", "msMacro_stadtmobil", "msMacro_tier" }, multimodal.Select(p => p.Key).Where(k => k.StartsWith("msMacro_")));
+            Assert.Empty(standard.Where(p => p.Key.StartsWith("msMacro_")).Select(p => p.Key).Concat(multimodal["calcBicycleMacro"]).Concat(multimodal["cycleSpeed"]));
+        }
+
+        [Fact]
         public void LastTripIsSavedOnlyForPlainSearches()
         {
             var position = new Odv { Id = "", Name = "Mein Standort", Type = "current_position", CoordX = 391000, CoordY = 5701000 };

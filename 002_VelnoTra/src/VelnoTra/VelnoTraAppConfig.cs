@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Evletro.Common.Efa.Http.Trip;
+using Com.Evletro.Common.Util;
 using Com.Evletro.Companion.Controller.Page;
 using Com.Evletro.Companion.Efa.Views.Disruption;
 using Com.Evletro.Companion.Template;
@@ -23,6 +24,15 @@ namespace VelnoTra
             TicketingManager = new DSWHTDTicketingManager(new List<HTDConfiguration> { HandyTicketConfiguration() });
 
             DefaultSettings[MELDAVELKeys.EfaSettingsKeys.UseBikeSharing] = "false";
+
+            // the trip overview shows its ticket: a VRR ticket as the shopping cart, another with fare and name
+            TripView_ShowTicketView = true;
+            TripView_ShowShoppingCartIcon = true;
+
+            // sharing providers in the VRR area, by the EFA's provider ID, with their trip macros
+            ModeSharingProviders.Add(new ModeSharingProvider { Id = "nextbike", Name = "metropolradruhr", Kind = "bike", Macro = "nextbike" });
+            ModeSharingProviders.Add(new ModeSharingProvider { Id = "stadtmobil", Name = "Stadtmobil", Kind = "car", Macro = "stadtmobil" });
+            ModeSharingProviders.Add(new ModeSharingProvider { Id = "tier", Name = "TIER", Kind = "scooter", Macro = "tier" });
 
             // public transport with every search; bike sharing as the multimodal alternative
             TripCategories.Add(new TripCategory { Efa = new EfaConfig { Url = "https://efa.vrr.de/standard/" }, ShouldCalculateAutomatically = true });
