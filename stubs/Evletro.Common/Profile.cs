@@ -59,12 +59,7 @@ namespace Com.Evletro.Common.Profile
         // the user's setting, else the app's default, else defaultValue
         public string GetSetting(string key, string defaultValue)
         {
-            if (Data.Settings.TryGetValue(key, out var value))
-            {
-                return value;
-            }
-            var defaults = AppConfig.Instance?.DefaultSettings;
-            return defaults != null && defaults.TryGetValue(key, out value) ? value : defaultValue;
+            return GetSettings().TryGetValue(key, out var value) ? value : defaultValue;
         }
 
         // every setting: the app's defaults, overridden by the user's
