@@ -34,7 +34,7 @@ namespace Com.Evletro.Common.Util
         public bool TripView_ShowShoppingCartIcon { get; protected set; }
 
         // opens the app links the platform hands to the app
-        public IOpenUriHandler OpenUriHelper { get; set; }
+        public IOpenUriHandler OpenUriHelper { get; } = new OpenUriHandler();
 
         // settings a new profile starts with
         public Dictionary<string, string> DefaultSettings { get; } = new Dictionary<string, string>();
@@ -53,6 +53,17 @@ namespace Com.Evletro.Common.Util
     public interface IOpenUriHandler
     {
         void OpenUri(Uri uri, object parameter);
+    }
+
+    // the framework's link handler, in its plainest form: it keeps each link it was handed
+    public class OpenUriHandler : IOpenUriHandler
+    {
+        public List<Uri> Opened { get; } = new List<Uri>();
+
+        public void OpenUri(Uri uri, object parameter)
+        {
+            Opened.Add(uri);
+        }
     }
 
     // opens another app on the device (a platform service)

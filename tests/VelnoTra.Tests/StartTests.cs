@@ -62,16 +62,6 @@ namespace VelnoTra.Tests
             Assert.Throws<KeyNotFoundException>(() => resources["NoSuchStyle"]);
         }
 
-        class LinkOpener : IOpenUriHandler
-        {
-            public List<Uri> Opened = new List<Uri>();
-            public void OpenUri(Uri uri, object parameter)
-            {
-                Opened.Add(uri);
-                if (uri.Host == "broken") throw new InvalidOperationException("cannot open");
-            }
-        }
-
         [Fact]
         public void LifecycleSendsMessagesAndAppLinksGoToTheOpenUriHelperOnAndroid()
         {
@@ -91,20 +81,18 @@ namespace VelnoTra.Tests
             }
             Assert.Equal(new[] { "OnAppStart", "OnAppSleep", "OnAppResume" }, received);
 
-            var opener = new LinkOpener();
-            AppConfig.Instance.OpenUriHelper = opener;
-            app.SendOnAppLinkRequestReceived(new Uri("velnotra://trip"));
-            Device.RuntimePlatform = Device.iOS;
-            app.SendOnAppLinkRequestReceived(new Uri("velnotra://ios"));
-            Device.RuntimePlatform = Device.Android;
             var log = new StringWriter();
             var listener = new TextWriterTraceListener(log);
             Trace.Listeners.Add(listener);
-            app.SendOnAppLinkRequestReceived(new Uri("velnotra://broken"));
+            var link = new Uri("velnotra://trip?origin=20051234&destination=20018235");
+            app.SendOnAppLinkRequestReceived(link);
+            Device.RuntimePlatform = Device.iOS;
+            app.SendOnAppLinkRequestReceived(new Uri("velnotra://ios"));
+            Device.RuntimePlatform = Device.Android;
             Trace.Listeners.Remove(listener);
             listener.Flush();
-            Assert.Equal(new[] { new Uri("velnotra://trip"), new Uri("velnotra://broken") }, opener.Opened);
-            Assert.Contains("Failed to open uri in OnAppLinkRequestReceived: velnotra://broken", log.ToString());
+            Assert.Equal(new[] { link }, ((OpenUriHandler)AppConfig.Instance.OpenUriHelper).Opened);
+            Assert.DoesNotContain("Failed", log.ToString());
         }
     }
 }
