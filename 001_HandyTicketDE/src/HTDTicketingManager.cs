@@ -84,7 +84,10 @@ namespace HandyTicketDE
                 return false;
             }
 
-            Action OnDialogDismissed = () => FireRequestIdRequest(trip);
+            // a ticket without a trip has no purchase ID to ask for: it is bought in the shop of its network
+            Action OnDialogDismissed = trip == null
+                ? () => _managerHelper.ShowProductList(GetHTDConfiguration(ticket.TrafficNetworkId))
+                : () => FireRequestIdRequest(trip);
 
             ShowPreTicketBuyAlert(OnDialogDismissed);
 
@@ -177,9 +180,12 @@ namespace HandyTicketDE
 
         public virtual void BuyTicketWithType(string ticketType)
         {
-            _managerHelper.PurchaseSuccessEvent += PurchaseSuccessEvent;
+            _managerHelper.PurchaseSuccessEvent -= OnPurchaseSuccess;
+            _managerHelper.PurchaseSuccessEvent += OnPurchaseSuccess;
             _managerHelper.BuyTicketWithType(ticketType);
         }
+
+        private void OnPurchaseSuccess(object sender, EventArgs e) => PurchaseSuccessEvent?.Invoke(sender, e);
 
         public IOpenUriHandler OpenUriHandler()
         {

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Com.Evletro.Common.Efa.Basic;
 using Com.Evletro.Common.Http;
 using Com.Evletro.Common.I18n;
+using Com.Evletro.Common.Page;
 using Com.Evletro.Common.Util;
 using HandyTicket;
 using HandyTicketDE;
@@ -60,6 +61,10 @@ namespace VelnoTra.Tests
             Assert.Equal(("Dortmund", "Hbf", "20050123", "350"), (asked.Start.OrtText, asked.Start.PointText, asked.Start.PointId, asked.Start.NrUniversalType));
             Assert.Equal(("D-Stadtmitte", "Hbf", "20018235", "430"), (asked.Ziel.OrtText, asked.Ziel.PointText, asked.Ziel.PointId, asked.Ziel.NrUniversalType));
             Assert.Equal("vrr", Sdk.Net);
+
+            // a ticket without a trip has no purchase ID to ask for: the shop opens
+            Assert.True(StartedManager().ShowProduct(new Ticket { Name = "24h-Ticket", TrafficNetworkId = "vrr" }));
+            Assert.Equal(Constants.Android.TicketShop, ((TicketPage)Application.Current.MainPage.Navigation.NavigationStack.Last()).Bundle["key"]);
         }
 
         [Fact]
