@@ -151,15 +151,15 @@ namespace VelnoTra.Tests
         }
 
         [Fact]
-        public void SearchIsRefusedForIdenticalPointsAndPleaseWaitCancelAbortsAndPops()
+        public void SearchIsRefusedForIdenticalOrMissingPointsAndPleaseWaitCancelAbortsAndPopsTheTripPage()
         {
+            // refused searches ask nothing and leave no wait indicator
             var (controller, listener) = Started(Dortmund, Stop("20050000", "Dortmund, Hbf (Nord)", 390000));
-            var page = new ContentPage();
-            Application.Current.MainPage.Navigation.PushAsync(page);
             controller.RequestTrips();
-            Assert.True(DefaultPageController.IsPleaseWaitShown);
-            DefaultPageController.CancelPleaseWait();
-            Assert.DoesNotContain(page, Application.Current.MainPage.Navigation.NavigationStack);
+            Assert.False(DefaultPageController.IsPleaseWaitShown);
+            controller.SetOdvSelection(null, Bochum, null);
+            controller.RequestTrips();
+            Assert.False(DefaultPageController.IsPleaseWaitShown);
 
             var log = new StringWriter();
             var trace = new TextWriterTraceListener(log);
@@ -169,7 +169,23 @@ namespace VelnoTra.Tests
             Trace.Listeners.Remove(trace);
             trace.Flush();
             Assert.Contains(I18n.Get("Error_OriginAndDestinationAndViaIdentical"), log.ToString());
+            Assert.False(DefaultPageController.IsPleaseWaitShown);
             Assert.Equal(0, Asked);
+
+            // the server holds the search; the user cancels the wait: the trip page goes, the page below it stays
+            var asked = new ManualResetEventSlim();
+            var release = new ManualResetEventSlim();
+            HttpRequest.Handler = new TripAnswer(request => { asked.Set(); release.Wait(); return null; });
+            var search = new ContentPage();
+            Application.Current.MainPage.Navigation.PushAsync(search);
+            Application.Current.MainPage.Navigation.PushAsync(new ContentPage());
+            controller.SetOdvSelection(Dortmund, Bochum, null);
+            controller.RequestTrips();
+            Assert.True(asked.Wait(TimeSpan.FromSeconds(10)));
+            Assert.True(DefaultPageController.IsPleaseWaitShown);
+            DefaultPageController.CancelPleaseWait();
+            Assert.Same(search, Application.Current.MainPage.Navigation.NavigationStack.Last());
+            release.Set();
         }
 
         static ErrorAssistantParameters ErrorAssistant(Listener listener) =>

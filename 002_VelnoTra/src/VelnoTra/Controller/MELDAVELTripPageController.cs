@@ -30,7 +30,7 @@ namespace VelnoTra.Controller
 			{
 				if (AreTripResultsAvailable()) {
 					HidePleaseWait();
-					if (_areAlternativesAutomaticallyCalculated && ProfileManager.Instance.GetSetting ("useBikeSharing", null).Equals ("true")) {
+					if (_areAlternativesAutomaticallyCalculated && "true".Equals (ProfileManager.Instance.GetSetting ("useBikeSharing", null))) {
 						var command = new MentzCommand (MentzCommandAction.SHOW_SNACKBAR);
 						command.SetParameter (MentzCommandParameter.MESSAGE, I18n.Get ("TripCalculation_StillCalculatingAlternatives"));
 						command.SetParameter (MentzCommandParameter.DURATION, MentzSnackbar.SnackbarDuration.LONG);
@@ -215,8 +215,8 @@ namespace VelnoTra.Controller
 				foreach (var controller in _tripCategoryControllerList)
 				{
 					controller.Abort();
-					NavigationManager.Instance.PopAsync();
 				}
+				NavigationManager.Instance.PopAsync();
 			});
 
 			if (_currentOrigin != null && _currentDestination != null && !_currentOrigin.EqualsIgnoreName(_currentDestination))
@@ -255,7 +255,7 @@ namespace VelnoTra.Controller
 
 									controller.RequestTrips(_currentOrigin, _currentDestination, _currentVias, time, isArrivalTime, ExcludedLine);
 								}
-									if (controller.Efa.IsMultimodal && ProfileManager.Instance.GetSetting("useBikeSharing", null).Equals("true"))
+									if (controller.Efa.IsMultimodal && "true".Equals(ProfileManager.Instance.GetSetting("useBikeSharing", null)))
 								{
 									controller.RequestTrips(_currentOrigin, _currentDestination, _currentVias, time, isArrivalTime, ExcludedLine);
 								}
@@ -296,6 +296,7 @@ namespace VelnoTra.Controller
 						catch (Exception e)
 						{
 							MentzLogger.d("Error in Request Trip Task in TripPageController: " + e.ToString());
+							HidePleaseWait();
 						}
 					
 					});
@@ -304,12 +305,18 @@ namespace VelnoTra.Controller
 					MentzLogger.d(I18n.Get("Error_OriginAndDestinationIdentical"));
 				}
 				else if(_currentVias == null || _currentVias.Count == 0){
+					HidePleaseWait();
 					MentzLogger.d(I18n.Get("Error_OriginAndDestinationIdentical"));
 				}
 				else 
 				{
+					HidePleaseWait();
 					MentzLogger.d(I18n.Get("Error_OriginAndDestinationAndViaIdentical"));
 				}
+			}
+			else
+			{
+				HidePleaseWait();
 			}
 		}
 

@@ -77,6 +77,7 @@ namespace VelnoTra.Views {
                 _disruptionProviderFilterViewModel.SelectedElementChanged += OnDisruptionFilterSelectedElementChanged;
                 _disruptionProviderFilterView = new DisruptionProviderFilterView();
                 _disruptionProviderFilterView.BindingContext = _disruptionProviderFilterViewModel;
+                RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
                 Children.Add(_disruptionProviderFilterView, 0, rows);
                 rows++;
             }
