@@ -202,10 +202,10 @@ namespace HandyTicketDE
             
             Device.BeginInvokeOnMainThread(async () =>
             {
-                var b = await Application.Current.MainPage.DisplayAlert(PreTicketBuyAlert.Title,
+                var confirmed = await Application.Current.MainPage.DisplayAlert(PreTicketBuyAlert.Title,
                     PreTicketBuyAlert.Message,
                     PreTicketBuyAlert.OkTitle, PreTicketBuyAlert.CancelTitle);
-                if (b)
+                if (confirmed)
                 {
                     PreTicketBuyAlert.OkAction?.Invoke();
                 }

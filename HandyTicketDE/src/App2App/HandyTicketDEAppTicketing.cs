@@ -15,11 +15,11 @@ namespace HandyTicketDE.App2App {
         public HandyTicketDEAppTicketing(List<HTDConfiguration> htdConfigs, bool useTestSystem = false) : base(htdConfigs, useTestSystem, true) {
         }
 
-        protected override void StartPurchaseProcess(Trip trip, string ticketID, int kvp) {
-            HandleTicketShopClick(ticketID);
+        protected override void StartPurchaseProcess(Trip trip, string requestId, int kvp) {
+            HandleTicketShopClick(requestId);
         }
 
-        void HandleTicketShopClick(string ticketID) {
+        void HandleTicketShopClick(string requestId) {
             Device.BeginInvokeOnMainThread(async () => {
                 bool appInstalled = false;
                 if (Device.RuntimePlatform == Device.Android) {
@@ -29,28 +29,28 @@ namespace HandyTicketDE.App2App {
                 }
 
                 if (appInstalled) {
-                    LaunchHTDApp(ticketID);
+                    LaunchHTDApp(requestId);
                 }
                 else {
                     if (await Application.Current.MainPage.DisplayAlert(I18n.Get("HandyTicket_Title_App2App"), I18n.Get("HandyTicket_ContentInfo_App2App"), I18n.Get("Confirm"), I18n.Get("Cancel"))) {
-                        LaunchHTDApp(ticketID);
+                        LaunchHTDApp(requestId);
                     }
                 }
             });
         }
 
-        void LaunchHTDApp(string ticketID) {
+        void LaunchHTDApp(string requestId) {
             Dictionary<string, string> addParameter = new Dictionary<string, string>();
 
             Device.BeginInvokeOnMainThread(async () => {
                 if (Device.RuntimePlatform == Device.Android) {
-                    addParameter.Add("REF_EXT_VBA_RESULT", ticketID);
+                    addParameter.Add("REF_EXT_VBA_RESULT", requestId);
                     addParameter.Add("com.zenbetec.ticketing.MissingAppPackage", "de.evveria.htd.android");
                     addParameter.Add("com.zenbetec.ticketing.MissingAppName", "Handyticket Deutschland");
                     DependencyService.Get<IOpenExternalApp>().Launch(null, PackageName, addParameter, null);
                 }
                 else if (Device.RuntimePlatform == Device.iOS) {
-                    string url = IOSScheme + ticketID;
+                    string url = IOSScheme + requestId;
                     DependencyService.Get<IOpenExternalApp>().Launch(AppStoreLink,
                         url, null, null);
                 }

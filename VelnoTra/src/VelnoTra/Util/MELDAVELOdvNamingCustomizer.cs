@@ -21,14 +21,14 @@ namespace VelnoTra.Util
                 }
                 else
                 {
-                    string nameSText = String.Empty;
+                    string nameText = String.Empty;
                     if (ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name != null)
                     {
-                        nameSText += ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name;
-                        nameSText += " ";
+                        nameText += ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name;
+                        nameText += " ";
                     }
-                    nameSText += odv.CoordInfoDetail.Vehicle.Id;
-                    return nameSText;
+                    nameText += odv.CoordInfoDetail.Vehicle.Id;
+                    return nameText;
                 }
             }
             return base.GetNameText(odv);
@@ -46,14 +46,14 @@ namespace VelnoTra.Util
             }
             else
             {
-                string fullNameSText = String.Empty;
+                string fullNameText = String.Empty;
                 if (ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name != null)
                 {
-                    fullNameSText += ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name;
-                    fullNameSText += " ";
+                    fullNameText += ModeSharingManager.Instance.GetProvider(odv.CoordInfoDetail.ProviderID)?.Name;
+                    fullNameText += " ";
                 }
-                fullNameSText += odv.CoordInfoDetail.Vehicle.Id;
-                return fullNameSText + ", " + odv.PlaceName;
+                fullNameText += odv.CoordInfoDetail.Vehicle.Id;
+                return fullNameText + ", " + odv.PlaceName;
             }
         }
     }

@@ -23,7 +23,7 @@ namespace VelnoTra.Views
             _rootLayout.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             _rootLayout.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 
-            var _ticketText = new Label
+            var ticketText = new Label
             {
                 Text = Com.Evletro.Common.I18n.I18n.Get("DepartureResultFooterText"),
                 Margin = MentzThickness.Thickness(70, 0, 0, 0),
@@ -31,7 +31,7 @@ namespace VelnoTra.Views
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 HorizontalTextAlignment = TextAlignment.Center
             };
-            var _ticketIcon = new Image
+            var ticketIcon = new Image
             {
                 Source = ImageHelper.GetImageSource("dep_result_footer_icon"),
                 Margin = MentzThickness.Thickness(10, 0, 90, 0),
@@ -40,8 +40,8 @@ namespace VelnoTra.Views
                 WidthRequest = 40
             };
 
-            _rootLayout.Children.Add(_ticketText, 0, 0);
-            _rootLayout.Children.Add(_ticketIcon, 1, 0);
+            _rootLayout.Children.Add(ticketText, 0, 0);
+            _rootLayout.Children.Add(ticketIcon, 1, 0);
 
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += OnButtonClicked;

@@ -25,7 +25,7 @@ namespace VelnoTra.Views
                 return null;
             }
 
-            string accessibilityHintTextKey = "";
+            string accessibilityHintText = "";
 
             var ticketContainer = new StackLayout
             {
@@ -89,7 +89,7 @@ namespace VelnoTra.Views
                         shoppingCartImage.SetAutomationProperties("TicketInfo.Image.ShoppingCart");
                         ticketContainer.Children.Add(shoppingCartImage);
                     }
-                    accessibilityHintTextKey = I18n.Get("ClickForMoreTicketInfo");
+                    accessibilityHintText = I18n.Get("ClickForMoreTicketInfo");
                 }
                 else if (ticketToDisplay == null && trip.Tickets.Count > 0)
                 {
@@ -113,7 +113,7 @@ namespace VelnoTra.Views
                 ticketLabel.Text = I18n.Get("Ticket_NotAvailable");
             }
 
-            ticketContainer.SetAutomationProperties("TicketInfo.View", ticketLabel.Text + ". " + accessibilityHintTextKey);
+            ticketContainer.SetAutomationProperties("TicketInfo.View", ticketLabel.Text + ". " + accessibilityHintText);
 
             return ticketContainer;
         }
