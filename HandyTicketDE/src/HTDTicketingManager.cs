@@ -153,8 +153,7 @@ namespace HandyTicketDE
 
         public void OnAborted(HttpRequest request)
         {
-            DefaultPageController pageController = new DefaultPageController();
-            pageController.HidePleaseWait();
+            new DefaultPageController().HidePleaseWait();
             Device.BeginInvokeOnMainThread(async () =>
             {
                 await Application.Current.MainPage.DisplayAlert(I18n.Get("Information"),

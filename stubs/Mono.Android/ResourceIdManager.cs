@@ -3,13 +3,10 @@ namespace Android.Runtime
 {
     public static class ResourceIdManager
     {
-        static bool id_initialized;
-
         // On a device this lets library projects' resource ids follow the app's; here the head's
         // Resource ids are the generated constants, so there is nothing left to update.
         public static void UpdateIdValues()
         {
-            id_initialized = true;
         }
     }
 }

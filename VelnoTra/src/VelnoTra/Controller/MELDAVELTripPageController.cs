@@ -15,6 +15,7 @@ using Com.Evletro.Common.Util;
 using Com.Evletro.Common.Views;
 using Com.Evletro.Companion.Controller.Page;
 using Com.Evletro.Companion.Template.Page;
+using VelnoTra.Util;
 
 namespace VelnoTra.Controller
 {
@@ -30,7 +31,7 @@ namespace VelnoTra.Controller
 			{
 				if (AreTripResultsAvailable()) {
 					HidePleaseWait();
-					if (_areAlternativesAutomaticallyCalculated && "true".Equals (ProfileManager.Instance.GetSetting ("useBikeSharing", null))) {
+					if (_areAlternativesAutomaticallyCalculated && "true".Equals (ProfileManager.Instance.GetSetting (MELDAVELKeys.EfaSettingsKeys.UseBikeSharing, null))) {
 						var command = new MentzCommand (MentzCommandAction.SHOW_SNACKBAR);
 						command.SetParameter (MentzCommandParameter.MESSAGE, I18n.Get ("TripCalculation_StillCalculatingAlternatives"));
 						command.SetParameter (MentzCommandParameter.DURATION, MentzSnackbar.SnackbarDuration.LONG);
@@ -255,7 +256,7 @@ namespace VelnoTra.Controller
 
 									controller.RequestTrips(_currentOrigin, _currentDestination, _currentVias, time, isArrivalTime, ExcludedLine);
 								}
-									if (controller.Efa.IsMultimodal && "true".Equals(ProfileManager.Instance.GetSetting("useBikeSharing", null)))
+									if (controller.Efa.IsMultimodal && "true".Equals(ProfileManager.Instance.GetSetting(MELDAVELKeys.EfaSettingsKeys.UseBikeSharing, null)))
 								{
 									controller.RequestTrips(_currentOrigin, _currentDestination, _currentVias, time, isArrivalTime, ExcludedLine);
 								}

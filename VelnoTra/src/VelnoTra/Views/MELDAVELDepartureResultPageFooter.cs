@@ -5,6 +5,7 @@ using Com.Evletro.Common.Views;
 using Xamarin.Forms;
 using Com.Evletro.Common.Util.Helpers;
 using Com.Evletro.Common.Config;
+using HandyTicketDE;
 
 namespace VelnoTra.Views
 {
@@ -53,11 +54,11 @@ namespace VelnoTra.Views
         {
             if (Device.RuntimePlatform == Device.iOS)
             {
-                NavigationManager.Instance.PushAsync(new TicketPage(new MentzBundle(new System.Collections.Generic.Dictionary<string, object> { { "key", "TicketList" } })), false, false);
+                NavigationManager.Instance.PushAsync(new TicketPage(new MentzBundle(new System.Collections.Generic.Dictionary<string, object> { { "key", Constants.IOS.TicketList } })), false, false);
             }
             else
             {
-                NavigationManager.Instance.PushModalAsync(new TicketPage(new MentzBundle(new System.Collections.Generic.Dictionary<string, object> { { "key", "TicketShop" } })), false);
+                NavigationManager.Instance.PushModalAsync(new TicketPage(new MentzBundle(new System.Collections.Generic.Dictionary<string, object> { { "key", Constants.Android.TicketShop } })), false);
             }
         }
     }
